@@ -95,16 +95,19 @@ namespace NetworkSetup
 
         public void SetMyRegistry(string value, string regPath, string regSet, out int retCode)
         {
-            lock (registry)
-                registry[regPath + "\\" + value] = regSet;
-            retCode = 0;
+            retCode = Write(regPath, value, regSet);
         }
 
         public void SetMyRegistryDWORD(string value, string regPath, int regSet, out int retCode)
         {
+            retCode = Write(regPath, value, regSet);
+        }
+
+        static int Write(string regPath, string valueName, object stored)
+        {
             lock (registry)
-                registry[regPath + "\\" + value] = regSet;
-            retCode = 0;
+                registry[regPath + "\\" + valueName] = stored;
+            return 0;
         }
 
         static int Read(string regPath, string valueName, out object stored)
