@@ -103,7 +103,7 @@ public class DriverTests
         {
             CCallTestComObject.OSVersion = "8.0.10211";
             Exception failure = Assert.Throws<Exception>(() => GALRALIO_EM_OTHER_COMBridge.Initialize());
-            Assert.Equal("Failed to create MfgTest COM object", failure.Message);
+            Assert.Equal("Failed to create MfgTest COM object\r\nDevice version is not on the white list", failure.Message);
 
             CCallTestComObject.OSVersion = "7.0.7004";
             GALRALIO_EM_OTHER_COMBridge.Initialize();

@@ -13,7 +13,7 @@ namespace NetworkSetup
 
         /// <summary>
         /// Registration must come before new MfgTest(). Any failure is rethrown as a new Exception
-        /// with only the fixed message.
+        /// with the fixed message followed by the failure's own, and the failure as inner exception.
         /// </summary>
         internal static void Initialize()
         {
@@ -22,14 +22,18 @@ namespace NetworkSetup
             {
                 // Choose the driver DLL that matches the device version.
                 ControlNetworkDataInfo cnd = new ControlNetworkDataInfo();
-                // loadSTIDLL is assigned only when this check passes; otherwise it keeps its
-                // earlier value, initially string.Empty.
+                // loadSTIDLL is assigned only when this check passes; otherwise the device is not
+                // supported and nothing is registered.
                 if (cnd.CheckDeviceVersionForWhitList())
                 {
                     if (cnd.Checkis7GA)
                         loadSTIDLL = "WP7STIDriver.dll";
                     else
                         loadSTIDLL = "WP7STIDriver_mango.dll";
+                }
+                else
+                {
+                    throw new NotSupportedException("Device version is not on the white list");
                 }
                 cnd = null;
 
@@ -49,9 +53,9 @@ namespace NetworkSetup
 
             catch (Exception ex)
             {
-                string errStr = string.Format("Failed to create MfgTest COM object", ex.Message);
+                string errStr = string.Format("Failed to create MfgTest COM object\r\n{0}", ex.Message);
                 Console.WriteLine(errStr);
-                throw new Exception(errStr);
+                throw new Exception(errStr, ex);
 
             }
 

@@ -6,8 +6,8 @@ namespace MFG.COMDLL
     using System.Windows;
 
     /// <summary>
-    /// Each step has its own try, so a failure leaves that field and later ones null instead of
-    /// throwing from the constructor.
+    /// Each step has its own try; a failure to register or create the driver is rethrown from the
+    /// constructor.
     /// </summary>
     public class CComDLLWp7Com_RegDataLoad
     {
@@ -25,6 +25,7 @@ namespace MFG.COMDLL
             }
             catch (Exception e1)
             {
+                throw;
             }
 
             try
@@ -33,13 +34,12 @@ namespace MFG.COMDLL
             }
             catch (Exception e2)
             {
+                throw;
             }
 
             try
             {
                 
-                // If creation above failed, casting the null field gives null without throwing, so
-                // this interface stays null too.
                 iWp7Com_RegData = (IWp7Com_RegData_Interface)cWp7Com_RegData_Calss;
             }
             catch (Exception e3)
