@@ -15,11 +15,9 @@ namespace NetworkSetup
 
 			string assemblyName = Assembly.GetExecutingAssembly().FullName;
 			string[] arrayLine;
-			char[] charArray = { ',' };
-			char[] charArray1 = { '=' };
-			arrayLine = assemblyName.Split(charArray);
+			arrayLine = assemblyName.Split(',');
 			string nextLine = arrayLine[1];
-			arrayLine = nextLine.Split(charArray1);
+			arrayLine = nextLine.Split('=');
 			String version = arrayLine[1].Trim();
 
 			VersionText.Text = version;
