@@ -23,7 +23,7 @@ namespace MFG.COMDLL
                 string guid = "D941B22E-E742-401D-8BBE-997A751460B9";
                 comBridgeClass = new ComBridgeClass(dllName, guid);
             }
-            catch (Exception e1)
+            catch (Exception)
             {
                 throw;
             }
@@ -32,7 +32,7 @@ namespace MFG.COMDLL
             {
                 cWp7Com_RegData_Calss = new CWp7Com_RegData_Class();
             }
-            catch (Exception e2)
+            catch (Exception)
             {
                 throw;
             }
@@ -42,7 +42,7 @@ namespace MFG.COMDLL
                 
                 iWp7Com_RegData = (IWp7Com_RegData_Interface)cWp7Com_RegData_Calss;
             }
-            catch (Exception e3)
+            catch (Exception)
             {
             }
         }
